@@ -101,7 +101,7 @@ namespace MU1N
             EXCEPTION_ERR   = 100
         }
 
-        public SERIAL_ERR(NO no, string mess, Exception ex) : base((int)no, mess, ex)
+        public SERIAL_ERR(NO no, string mess, Exception ex = null) : base((int)no, mess, ex)
         {
             this.noEnum     = no;
             this.noString   = this.noEnum.ToString();

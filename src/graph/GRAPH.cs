@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using WRITE_LOG;
-using MU1N.MODEM;
+using static MU1N.MODEM;
 
 namespace graph
 {
