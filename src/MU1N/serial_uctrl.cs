@@ -231,14 +231,14 @@ namespace MU1N
                                 break;
                             }
                             // An extra CR LF is appended to the PR buffer, and CRLFpoint is moved
-                            // 4 past the CR LF it found. With a 40-byte buffer and the CR LF found
-                            // at 38, the buffer grows to 42 and CRLFpoint becomes 42.
+                            // to that appended CR LF. With a 40-byte buffer and the CR LF found
+                            // at 38, the buffer grows to 42 and CRLFpoint becomes 40.
                             byte[] buf = new byte[recvBuff.Length + 2];
                             System.Array.Copy(recvBuff, buf, recvBuff.Length);
                             buf[buf.Length - 2] = (byte)'\r';
                             buf[buf.Length - 1] = (byte)'\n';
                             this.recvBuff = buf;
-                            CRLFpoint += 4;
+                            CRLFpoint = buf.Length - 2;
                             ret = true;
 
                             break;
