@@ -94,7 +94,7 @@ namespace PROCESJOB
     //************************************************************************
     public class DR_PJ : PJ
     {
-        private const int HEAD = 6;                     //"*DR=LL"
+        private const int HEAD = 6;                     //"*DR=LL" / "*PR=LL"
         public byte[] bytes;
 
         public DR_PJ(string s) : base(s)
@@ -141,27 +141,13 @@ namespace PROCESJOB
     }
 
     //************************************************************************
-    //設定一括読出し (*PR=LL + data)
+    //設定一括読出し (*PR=LL + data): DR と同じ形
     //************************************************************************
-    public class PR_PJ : PJ
+    public class PR_PJ : DR_PJ
     {
         // The receive path appends one more CR LF to PR frames, so only the length counts.
-        private const int HEAD = 6;                     //"*PR=LL"
-        public byte[] bytes;
-
         public PR_PJ(string s) : base(s)
         {
-        }
-
-        public override bool check()
-        {
-            return base.check() && LenCheck(HEAD);
-        }
-
-        public override void execute()
-        {
-            bytes = Payload(HEAD);
-            base.execute();
         }
     }
 }
