@@ -63,9 +63,9 @@ namespace MU1N.Tests
         {
             rig.Open(rig.PortModem);
             rig.Ui(() => { C<RadioButton>("rbText").Checked = true; C<TextBox>("txtCmd").Text = "@UI"; f.btnSend.PerformClick(); });
-            RIG.Until(() => rig.Log.Contains("*UI=0000"));
-            var pj = f.seriaL_UCTRL1.getPJ();
-            Assert.True(pj is UI_PJ && pj.st == PJ.ST.end && pj.dat == "0000");
+            RIG.Until(() => f.seriaL_UCTRL1.getPJ() is UI_PJ pj && pj.st == PJ.ST.end);
+            Assert.Equal("0000", f.seriaL_UCTRL1.getPJ().dat);
+            Assert.Contains("@UI\r\n*UI=0000", rig.Log);
 
             rig.Ui(() => { C<RadioButton>("rbHex").Checked = true; C<TextBox>("txtCmd").Text = "@MD"; f.btnSend.PerformClick(); });
             RIG.Until(() => rig.Log.Contains("2A,4D,44,3D,43,44,0D,0A,"));        // *MD=CD
@@ -114,6 +114,7 @@ namespace MU1N.Tests
         public void AirMonitorFillsEveryChannelOfThisModemAndOfTheOtherStation()
         {
             rig.Open(rig.PortModem);
+            rig.Ui(() => f.cmbModem.SelectedItem = "mu-3-429");
             foreach (var chk in new[] { f.chkAir, f.chkAirOther })
             {
                 rig.Click(chk);

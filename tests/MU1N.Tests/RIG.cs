@@ -64,15 +64,24 @@ namespace MU1N.Tests
             }) { IsBackground = true }.Start();
 
             var ready = new ManualResetEvent(false);
+            Exception failed = null;
             ui = new Thread(() =>
             {
-                form = new Form1(0);
-                form.Load += (s, e) => ready.Set();
-                Application.Run(form);
+                try
+                {
+                    form = new Form1(0);
+                    form.Load += (s, e) => ready.Set();
+                    Application.Run(form);
+                }
+                catch (Exception ex)
+                {
+                    failed = ex;
+                    ready.Set();
+                }
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
-            ready.WaitOne(20000);
+            Assert.True(ready.WaitOne(20000) && failed == null, "the main window did not start: " + failed);
         }
 
         public void Dispose()
