@@ -92,6 +92,8 @@ namespace MU1N.Tests
             {
                 try { p.Kill(); } catch (Exception) { }
             }
+            Environment.CurrentDirectory = Path.GetTempPath();
+            try { Directory.Delete(dir, true); } catch (Exception) { }
         }
 
         private static Process Start(string file, string args)
