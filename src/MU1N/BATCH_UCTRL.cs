@@ -71,7 +71,7 @@ namespace MU1N
                             this.TextBox[i].HeaderText                    = "発信局(自局)";
                             this.TextBox[i].HeaderCell.Style.Alignment    = DataGridViewContentAlignment.MiddleCenter;
                             this.TextBox[i].DefaultCellStyle.Alignment    = DataGridViewContentAlignment.MiddleCenter;
-                            this.TextBox[i].SortMode                      = DataGridViewColumnSortMode.Automatic;
+                            this.TextBox[i].SortMode                      = DataGridViewColumnSortMode.NotSortable;
                             this.TextBox[i].Width                         = 170;
                             this.dgv.Columns.Add(this.TextBox[i]);
                         }
@@ -83,7 +83,7 @@ namespace MU1N
                             this.TextBox[i].HeaderText                    = "目的局";
                             this.TextBox[i].HeaderCell.Style.Alignment    = DataGridViewContentAlignment.MiddleCenter;
                             this.TextBox[i].DefaultCellStyle.Alignment    = DataGridViewContentAlignment.MiddleCenter;
-                            this.TextBox[i].SortMode                      = DataGridViewColumnSortMode.Automatic;
+                            this.TextBox[i].SortMode                      = DataGridViewColumnSortMode.NotSortable;
                             this.TextBox[i].Width                         = 170;
                             this.dgv.Columns.Add(this.TextBox[i]);
                         }

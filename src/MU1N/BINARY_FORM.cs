@@ -146,7 +146,7 @@ namespace MU1N
                 this.TextBox[i].HeaderText                      = (i + 1).ToString("x");
                 this.TextBox[i].HeaderCell.Style.Alignment      = DataGridViewContentAlignment.MiddleCenter;
                 this.TextBox[i].DefaultCellStyle.Alignment      = DataGridViewContentAlignment.MiddleCenter;
-                this.TextBox[i].SortMode                        = DataGridViewColumnSortMode.Automatic;
+                this.TextBox[i].SortMode                        = DataGridViewColumnSortMode.NotSortable;
                 this.TextBox[i].Width                           = 24;
                 this.TextBox[i].ValueType                       = typeof(string);//データ型を文字列
                 this.dgv.Columns.Add(this.TextBox[i]);
@@ -188,8 +188,8 @@ namespace MU1N
         /// </summary>
         private void tb_Leave(Object sender, EventArgs e)
         {
-            // These defaults apply when the text is empty or out of range: both cells are cleared
-            // and the character cell is greyed.
+            // These defaults apply when the text is empty, out of range or not hex: both cells are
+            // cleared and the character cell is greyed.
             Color flgColor  = SystemColors.ControlDark;
             string Hex      = "";
             char? Ascii     = null;
@@ -197,7 +197,7 @@ namespace MU1N
 
             if (this.dgv.CurrentCell.RowIndex == 0)
             {
-                if (0 < txtBox.Text.Length)
+                if (0 < txtBox.Text.Length && txtBox.Text[0] <= 255)
                 {
                     // In the character row the hex value is the character's code.
                     Hex             = string.Format("{0:X2}", Convert.ToByte(txtBox.Text[0]));
@@ -211,8 +211,8 @@ namespace MU1N
                 {
                     // MaxLength 2 keeps this within 0 to 255, for example "4a" gives 74, shown as
                     // "4A" and 'J'.
-                    Int32 chk       = Convert.ToInt32(txtBox.Text, 16);
-                    if (chk >= 0 && chk <= 255)
+                    Int32 chk;
+                    if (Int32.TryParse(txtBox.Text, System.Globalization.NumberStyles.AllowHexSpecifier, null, out chk) && chk >= 0 && chk <= 255)
                     {
                         Hex         = string.Format("{0:X2}", chk);
                         Ascii       = (char)chk;

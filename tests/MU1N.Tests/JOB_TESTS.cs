@@ -28,6 +28,8 @@ namespace MU1N.Tests
 
         private T C<T>(string name) where T : Control => RIG.Find<T>(f, name);
 
+        private static readonly DataGridViewCellMouseEventArgs HEADER_CLICK = new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+
         [Fact]
         public void MainWindowStartsWithItsPartsAndSwitchesTheGraph()
         {
@@ -96,6 +98,7 @@ namespace MU1N.Tests
             rig.Click(f.btnReadLocal);
             RIG.Until(() => rig.Ui(() => (string)Grid[0, 8].Value) == "1.20");
             Assert.Equal("mu-3-429", rig.Ui(() => (string)f.cmbModem.SelectedItem));     //from "MU-3-429MHz"
+            rig.Ui(() => RIG.Raise(Grid, "OnColumnHeaderMouseClick", HEADER_CLICK));       //rows stay beside their labels
             Assert.Equal("01", rig.Ui(() => Grid[0, 3].Value));
 
             rig.Click(f.btnReadOther);
@@ -158,8 +161,23 @@ namespace MU1N.Tests
             typeof(Form1).GetField("binaryDt", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, dt);
             rig.Click(f.btnBinary);
             var bf = rig.Dialog<BINARY_FORM>();
-            rig.Ui(() => RIG.Find<Button>(bf, "btn_Trans").PerformClick());
+            var g = RIG.Find<DataGridView>(bf, "dgv");
+            rig.Ui(() => { RIG.Raise(g, "OnColumnHeaderMouseClick", HEADER_CLICK); RIG.Find<Button>(bf, "btn_Trans").PerformClick(); });
             RIG.Until(() => rig.ModemOut.Contains("R: A<01><0D><0A>\n"));
+
+            // A character above 255, or text that is not hex, leaves both cells empty
+            foreach (var (col, row, text) in new[] { (4, 0, "あ"), (5, 1, "zz") })
+            {
+                rig.Ui(() =>
+                {
+                    g.CurrentCell = g[col, row];
+                    g.BeginEdit(false);
+                    g.EditingControl.Text = text;
+                    RIG.Raise(g.EditingControl, "OnLeave", EventArgs.Empty);
+                    Assert.True((string)g[col, 1].Value == "" && g[col, 0].Value == null);
+                    g.CancelEdit();
+                });
+            }
 
             rig.Ui(() => { RIG.Find<DataGridView>(bf, "dgv")[2, 1].Value = "7E"; RIG.Find<Button>(bf, "btn_close").PerformClick(); });
             var kept = (byte[])RIG.Field(f, "binaryDt");

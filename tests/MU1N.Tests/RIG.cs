@@ -123,6 +123,15 @@ namespace MU1N.Tests
             form.BeginInvoke((Action)(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty })));
         }
 
+        /// <summary>
+        /// Calls a control's protected On... method as the user's action does (a column header
+        /// clicked, a cell's text box left).
+        /// </summary>
+        public static void Raise(Control c, string on, EventArgs e)
+        {
+            c.GetType().GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
+        }
+
         public static void Until(Func<bool> done, int ms = 5000)
         {
             var sw = Stopwatch.StartNew();
