@@ -45,9 +45,11 @@ namespace MU1N
             try
             {
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(SERIAL_PARA_FILE));
-                StreamReader sr = new StreamReader(fileName, new UTF8Encoding(false));
-                serialParaFile = (SERIAL_PARA_FILE)xmlSerializer.Deserialize(sr);
-                sr.Close();
+                using (StreamReader sr = new StreamReader(fileName, new UTF8Encoding(false)))
+                {
+                    serialParaFile = (SERIAL_PARA_FILE)xmlSerializer.Deserialize(sr);
+                    sr.Close();
+                }
             }
             catch (Exception)
             {

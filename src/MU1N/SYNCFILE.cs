@@ -48,9 +48,11 @@ namespace MU1N
             try
             {
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(SYNCFILE));
-                StreamReader sr = new StreamReader(fileName, new UTF8Encoding(false));
-                sysncFile = (SYNCFILE)xmlSerializer.Deserialize(sr);
-                sr.Close();
+                using (StreamReader sr = new StreamReader(fileName, new UTF8Encoding(false)))
+                {
+                    sysncFile = (SYNCFILE)xmlSerializer.Deserialize(sr);
+                    sr.Close();
+                }
             }
             catch (Exception)
             {

@@ -85,11 +85,13 @@ namespace MU1N
                 }
 
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(SYSTEMFILE));
-                StreamReader sr = new StreamReader(fileName, new UTF8Encoding(false));
-                // The parameterless constructor sets no defaults, so fields missing from the XML
-                // come back null or zero.
-                systemFile = (SYSTEMFILE)xmlSerializer.Deserialize(sr);
-                sr.Close();
+                using (StreamReader sr = new StreamReader(fileName, new UTF8Encoding(false)))
+                {
+                    // The parameterless constructor sets no defaults, so fields missing from the XML
+                    // come back null or zero.
+                    systemFile = (SYSTEMFILE)xmlSerializer.Deserialize(sr);
+                    sr.Close();
+                }
             }
             catch (Exception)
             {

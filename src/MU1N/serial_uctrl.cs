@@ -866,11 +866,13 @@ namespace MU1N
                     do
                     {
                         // The CK query can be answered by either a DR or a DS reply, and the
-                        // payload is split into lines.
-                        if (PJ_CHECK(Pj, "*DR"))
+                        // payload is split into lines. Pj is read once, so a newer reply cannot
+                        // replace it between the check and the cast.
+                        PJ recvPj = Pj;
+                        if (PJ_CHECK(recvPj, "*DR"))
                         {
 
-                            DR_PJ tmp = (DR_PJ)Pj;
+                            DR_PJ tmp = (DR_PJ)recvPj;
 
                             var str = Encoding.UTF8.GetString(tmp.bytes);
                             contents = str.Split(new string[] { "\r\n" }, StringSplitOptions.None);
@@ -878,10 +880,10 @@ namespace MU1N
                             ret = true;
                             break;
                         }
-                        if (PJ_CHECK(Pj, "*DS"))
+                        if (PJ_CHECK(recvPj, "*DS"))
                         {
 
-                            DS_PJ tmp = (DS_PJ)Pj;
+                            DS_PJ tmp = (DS_PJ)recvPj;
 
                             var str = Encoding.UTF8.GetString(tmp.bytes);
                             contents = str.Split(new string[] { "\r\n" }, StringSplitOptions.None);
@@ -933,9 +935,10 @@ namespace MU1N
 
                     do
                     {
-                        if (PJ_CHECK(Pj, "*PR"))
+                        PJ recvPj = Pj;
+                        if (PJ_CHECK(recvPj, "*PR"))
                         {
-                            prPj = (PR_PJ)Pj;
+                            prPj = (PR_PJ)recvPj;
 
                             var str = Encoding.UTF8.GetString(prPj.bytes);
                             contents = str.Split(new string[] { "\r\n" }, StringSplitOptions.None);
@@ -991,10 +994,11 @@ namespace MU1N
 
                     do
                     {
-                        if (PJ_CHECK(Pj, "*RC"))
+                        PJ recvPj = Pj;
+                        if (PJ_CHECK(recvPj, "*RC"))
                         {
 
-                            RC_PJ rcPj = (RC_PJ)Pj;
+                            RC_PJ rcPj = (RC_PJ)recvPj;
 
                             // startArrayNo through endArrayNo is an inclusive range. Both ends
                             // must be valid indexes into rssi and chdt.
@@ -1092,10 +1096,11 @@ namespace MU1N
 
                             do
                             {
-                                if (PJ_CHECK(Pj, "*DS"))
+                                PJ recvPj = Pj;
+                                if (PJ_CHECK(recvPj, "*DS"))
                                 {
 
-                                    DS_PJ dsPj = (DS_PJ)Pj;
+                                    DS_PJ dsPj = (DS_PJ)recvPj;
 
                                     for (int i = startArrayNo; i <= endArrayNo; i++)
                                     {
@@ -1225,9 +1230,10 @@ namespace MU1N
                             do
                             {
                                 Application.DoEvents();
-                                if (PJ_CHECK(Pj, "*DS"))
+                                PJ recvPj = Pj;
+                                if (PJ_CHECK(recvPj, "*DS"))
                                 {
-                                    DS_PJ dsPj = (DS_PJ)Pj;
+                                    DS_PJ dsPj = (DS_PJ)recvPj;
 
                                     LBdt.Eq_recvRssi_Flg = true;
                                     LBdt.recvTime = dsPj.recvTime;
@@ -1294,9 +1300,10 @@ namespace MU1N
                             do
                             {
                                 Application.DoEvents();
-                                if (PJ_CHECK(Pj, "*RA"))
+                                PJ recvPj = Pj;
+                                if (PJ_CHECK(recvPj, "*RA"))
                                 {
-                                    RA_PJ raPj = (RA_PJ)Pj;
+                                    RA_PJ raPj = (RA_PJ)recvPj;
 
                                     LBdt.nomalCntRA++;
                                     LBdt.Eq_noiseRssi = raPj.rssi;
