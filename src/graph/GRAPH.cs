@@ -37,7 +37,10 @@ namespace graph
             // The old graph must leave the table cell before the new one is added, or both
             // controls would sit in column 0.
             if (picBase != null)
+            {
                 TblPanel.Controls.Remove(picBase);
+                picBase.Dispose();
+            }
             // Type 0 uses PICTURE_UCTRL and scale -140; any other value uses PICTURE434_UCTRL and
             // -150.
             if (modemItem.graphTypeNo == 0)

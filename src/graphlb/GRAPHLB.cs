@@ -271,7 +271,7 @@ namespace graphlb {
 							&& strength[i].noiz.rssi < -50
 							&& strength[i].noiz.rssi > -140) {
 							x = cvX(i * Y_INTERVAL / 2 - w / 2);			// グラフに値を当てはめる
-							y = cvY((strength[i].noiz.rssi + 140) * GRAPH_HEIGHT / 90);
+							y = cvY((strength[i].noiz.rssi + 140) * GRAPH_HEIGHT / 90 + offset);
 							g.FillEllipse(ceR, x, y, w, w);
 							if (i > 0 && strength[i - 1].noiz != null && strength[i - 1].noiz.valid
 								&& strength[i - 1].noiz.rssi < -50
@@ -283,6 +283,10 @@ namespace graphlb {
 						}
 					}
 				}
+				cdG.Dispose();
+				ceG.Dispose();
+				cdR.Dispose();
+				ceR.Dispose();
 			}
 
 			g.Clear(Color.Ivory);
