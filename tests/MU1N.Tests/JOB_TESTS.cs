@@ -179,7 +179,7 @@ namespace MU1N.Tests
                 });
             }
 
-            rig.Ui(() => { RIG.Find<DataGridView>(bf, "dgv")[2, 1].Value = "7E"; RIG.Find<Button>(bf, "btn_close").PerformClick(); });
+            rig.Ui(() => { g[2, 1].Value = "7E"; RIG.Find<Button>(bf, "btn_close").PerformClick(); });
             var kept = (byte[])RIG.Field(f, "binaryDt");
             Assert.Equal(new byte[] { 0x41, 0x01, 0x7E, 0x43 }, kept.Take(4));
         }

@@ -120,7 +120,7 @@ namespace MU1N.Tests
         /// </summary>
         public void Click(Control c)
         {
-            form.BeginInvoke((Action)(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty })));
+            form.BeginInvoke((Action)(() => Raise(c, "OnClick", EventArgs.Empty)));
         }
 
         /// <summary>
