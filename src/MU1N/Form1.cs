@@ -14,26 +14,26 @@ namespace MU1N
         public static Form1 I;
         public static SYSTEMFILE systemFile;
 
-        public MODEM.ITEM modeItem;
+        public MODEM.ITEM modemItem;
         public EQ eq;
 
-        private readonly int resoceNo;                                 //リソース番号(0,1)
+        private readonly int resourceNo;                               //リソース番号(0,1)
         private SERIAL_PARA_FILE serialParaFile = new SERIAL_PARA_FILE();
         private byte[] binaryDt = new byte[255];                       //バイナリー入力の保持
 
         //************************************************************************
         //コンストラクタ
         //************************************************************************
-        public Form1(int resoceNo)
+        public Form1(int resourceNo)
         {
             I               = this;
-            this.resoceNo   = resoceNo;
-            systemFile      = new SYSTEMFILE(resoceNo);
-            SYSTEMFILE.LOAD(resoceNo, ref systemFile);
+            this.resourceNo = resourceNo;
+            systemFile      = new SYSTEMFILE(resourceNo);
+            SYSTEMFILE.LOAD(resourceNo, ref systemFile);
             SERIAL_PARA_FILE.LOAD(ref serialParaFile);
 
             InitializeComponent();
-            this.Text       = "MU1N  リソース" + resoceNo.ToString();
+            this.Text       = "MU1N  リソース" + resourceNo.ToString();
             eq              = new EQ(this);
 
             seriaL_UCTRL1.setup(this);
@@ -42,7 +42,7 @@ namespace MU1N
             seriaL_UCTRL1.EvBtnLoopReset        += () => this.Invoke((MethodInvoker)delegate () { chkLoop.Checked = false; });
 
             //ポート
-            string portName = (resoceNo == 0) ? Settings.Default.SERIAL_PORT_NAME1 : Settings.Default.SERIAL_PORT_NAME2;
+            string portName = (resourceNo == 0) ? Settings.Default.SERIAL_PORT_NAME1 : Settings.Default.SERIAL_PORT_NAME2;
             cmbPort.Items.AddRange(SerialPort.GetPortNames());
             if (portName.Length > 0 && !cmbPort.Items.Contains(portName))
             {
@@ -90,7 +90,7 @@ namespace MU1N
             seriaL_UCTRL1.portInit(cmbPort.Text, serialParaFile);
             if (seriaL_UCTRL1.Open())
             {
-                if (resoceNo == 0)
+                if (resourceNo == 0)
                 {
                     Settings.Default.SERIAL_PORT_NAME1 = cmbPort.Text;
                 }
@@ -122,8 +122,8 @@ namespace MU1N
         private void cmbModem_SelectedIndexChanged(object sender, EventArgs e)
         {
             systemFile.modem_key    = (string)cmbModem.SelectedItem;
-            modeItem                = MODEM.TYPES[systemFile.modem_key];
-            graph1.graphTypeSet(modeItem);
+            modemItem               = MODEM.TYPES[systemFile.modem_key];
+            graph1.graphTypeSet(modemItem);
         }
 
         private void rbHex_CheckedChanged(object sender, EventArgs e)
@@ -231,12 +231,12 @@ namespace MU1N
             if (chk == chkAir)
             {
                 tabMain.SelectedTab = tabAir;
-                seriaL_UCTRL1.AirTask(0, modeItem.chNum - 1);
+                seriaL_UCTRL1.AirTask(0, modemItem.chNum - 1);
             }
             else if (chk == chkAirOther)
             {
                 tabMain.SelectedTab = tabAir;
-                seriaL_UCTRL1.AirTaskOther(0, modeItem.chNum - 1);
+                seriaL_UCTRL1.AirTaskOther(0, modemItem.chNum - 1);
             }
             else
             {

@@ -47,11 +47,11 @@ namespace MU1N
             this.label5 = new System.Windows.Forms.Label();
             this.lblCnt = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.lblNomalCnt = new System.Windows.Forms.Label();
+            this.lblNormalCnt = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.lblErrCnt = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
-            this.lblNomalCntRA = new System.Windows.Forms.Label();
+            this.lblNormalCntRA = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.lblErrCntRA = new System.Windows.Forms.Label();
             this.gBoxLocal.SuspendLayout();
@@ -230,11 +230,11 @@ namespace MU1N
             this.gBoxCnt.Controls.Add(this.label5);
             this.gBoxCnt.Controls.Add(this.lblCnt);
             this.gBoxCnt.Controls.Add(this.label6);
-            this.gBoxCnt.Controls.Add(this.lblNomalCnt);
+            this.gBoxCnt.Controls.Add(this.lblNormalCnt);
             this.gBoxCnt.Controls.Add(this.label7);
             this.gBoxCnt.Controls.Add(this.lblErrCnt);
             this.gBoxCnt.Controls.Add(this.label8);
-            this.gBoxCnt.Controls.Add(this.lblNomalCntRA);
+            this.gBoxCnt.Controls.Add(this.lblNormalCntRA);
             this.gBoxCnt.Controls.Add(this.label9);
             this.gBoxCnt.Controls.Add(this.lblErrCntRA);
             this.gBoxCnt.Location = new System.Drawing.Point(1220, 0);
@@ -272,15 +272,15 @@ namespace MU1N
             this.label6.TabIndex = 2;
             this.label6.Text = "正常";
             // 
-            // lblNomalCnt
+            // lblNormalCnt
             // 
-            this.lblNomalCnt.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblNomalCnt.Location = new System.Drawing.Point(6, 82);
-            this.lblNomalCnt.Name = "lblNomalCnt";
-            this.lblNomalCnt.Size = new System.Drawing.Size(66, 22);
-            this.lblNomalCnt.TabIndex = 3;
-            this.lblNomalCnt.Text = "0";
-            this.lblNomalCnt.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblNormalCnt.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblNormalCnt.Location = new System.Drawing.Point(6, 82);
+            this.lblNormalCnt.Name = "lblNormalCnt";
+            this.lblNormalCnt.Size = new System.Drawing.Size(66, 22);
+            this.lblNormalCnt.TabIndex = 3;
+            this.lblNormalCnt.Text = "0";
+            this.lblNormalCnt.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // label7
             // 
@@ -310,15 +310,15 @@ namespace MU1N
             this.label8.TabIndex = 6;
             this.label8.Text = "RA正常";
             // 
-            // lblNomalCntRA
+            // lblNormalCntRA
             // 
-            this.lblNomalCntRA.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblNomalCntRA.Location = new System.Drawing.Point(6, 174);
-            this.lblNomalCntRA.Name = "lblNomalCntRA";
-            this.lblNomalCntRA.Size = new System.Drawing.Size(66, 22);
-            this.lblNomalCntRA.TabIndex = 7;
-            this.lblNomalCntRA.Text = "0";
-            this.lblNomalCntRA.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblNormalCntRA.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblNormalCntRA.Location = new System.Drawing.Point(6, 174);
+            this.lblNormalCntRA.Name = "lblNormalCntRA";
+            this.lblNormalCntRA.Size = new System.Drawing.Size(66, 22);
+            this.lblNormalCntRA.TabIndex = 7;
+            this.lblNormalCntRA.Text = "0";
+            this.lblNormalCntRA.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // label9
             // 
@@ -382,11 +382,11 @@ namespace MU1N
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label lblCnt;
         private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.Label lblNomalCnt;
+        private System.Windows.Forms.Label lblNormalCnt;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label lblErrCnt;
         private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.Label lblNomalCntRA;
+        private System.Windows.Forms.Label lblNormalCntRA;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.Label lblErrCntRA;
     }

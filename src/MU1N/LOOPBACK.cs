@@ -31,9 +31,9 @@ namespace MU1N
             public Int16 Eq_noiseRssi;                  //自局ノイズRSSI(@RA)
 
             public int cnt;                             //試行回数
-            public int nomalCnt;                        //正常回数(@CR)
+            public int normalCnt;                       //正常回数(@CR)
             public int errCnt;                          //エラー回数(@CR)
-            public int nomalCntRA;                      //正常回数(@RA)
+            public int normalCntRA;                     //正常回数(@RA)
             public int errCntRA;                        //エラー回数(@RA)
 
             public int Eq_recvRssiSUM;
@@ -79,20 +79,20 @@ namespace MU1N
             Invoke((MethodInvoker)delegate ()
             {
                 lblCnt.Text                 = dt.cnt.ToString();
-                lblNomalCnt.Text            = dt.nomalCnt.ToString();
+                lblNormalCnt.Text           = dt.normalCnt.ToString();
                 lblErrCnt.Text              = dt.errCnt.ToString();
 
                 lblEqRecvRssi.Text          = RssiStr(dt.Eq_recvRssi_Flg, dt.Eq_recvRssi);
-                lblEqRecvRssiAve.Text       = RssiStr(dt.nomalCnt > 0, dt.Eq_recvRssiAve);
+                lblEqRecvRssiAve.Text       = RssiStr(dt.normalCnt > 0, dt.Eq_recvRssiAve);
                 lblDeRecvRssi.Text          = RssiStr(dt.Eq_recvRssi_Flg, dt.De_recvRssi);
-                lblDeRecvRssiAve.Text       = RssiStr(dt.nomalCnt > 0, dt.De_recvRssiAve);
+                lblDeRecvRssiAve.Text       = RssiStr(dt.normalCnt > 0, dt.De_recvRssiAve);
                 lblDeNoiseRssi.Text         = RssiStr(dt.Eq_recvRssi_Flg, dt.De_noiseRssi);
-                lblDeNoiseRssiAve.Text      = RssiStr(dt.nomalCnt > 0, dt.De_noiseRssiAve);
+                lblDeNoiseRssiAve.Text      = RssiStr(dt.normalCnt > 0, dt.De_noiseRssiAve);
 
                 // The other station's values come in the same DS reply, so they share its flag.
                 graphLocal.rsSet(new GRAPHLB.STRENGTH.RS(dt.Eq_recvRssi_Flg, dt.Eq_recvRssi));
                 graphOther.rsSet(new GRAPHLB.STRENGTH.RS(dt.Eq_recvRssi_Flg, dt.De_recvRssi));
-                graphOther.noizSet(new GRAPHLB.STRENGTH.RS(dt.Eq_recvRssi_Flg, dt.De_noiseRssi));
+                graphOther.noiseSet(new GRAPHLB.STRENGTH.RS(dt.Eq_recvRssi_Flg, dt.De_noiseRssi));
 
                 graphLocal.Refresh();
                 graphOther.Refresh();
@@ -106,13 +106,13 @@ namespace MU1N
         {
             Invoke((MethodInvoker)delegate ()
             {
-                lblNomalCntRA.Text          = dt.nomalCntRA.ToString();
+                lblNormalCntRA.Text         = dt.normalCntRA.ToString();
                 lblErrCntRA.Text            = dt.errCntRA.ToString();
 
                 lblEqNoiseRssi.Text         = RssiStr(dt.Eq_noiseRssi_Flg, dt.Eq_noiseRssi);
-                lblEqNoiseRssiAve.Text      = RssiStr(dt.nomalCntRA > 0, dt.Eq_noiseRssiAve);
+                lblEqNoiseRssiAve.Text      = RssiStr(dt.normalCntRA > 0, dt.Eq_noiseRssiAve);
 
-                graphLocal.noizSet(new GRAPHLB.STRENGTH.RS(dt.Eq_noiseRssi_Flg, dt.Eq_noiseRssi));
+                graphLocal.noiseSet(new GRAPHLB.STRENGTH.RS(dt.Eq_noiseRssi_Flg, dt.Eq_noiseRssi));
 
                 graphLocal.Refresh();
             });
@@ -126,7 +126,7 @@ namespace MU1N
             if (!File.Exists(FILE_NAME))
             {
                 File.AppendAllText(FILE_NAME,
-                    "time,ch,cnt,nomalCnt,errCnt,nomalCntRA,errCntRA,"
+                    "time,ch,cnt,normalCnt,errCnt,normalCntRA,errCntRA,"
                     + "Eq_recvRssi,Eq_recvRssiAve,Eq_noiseRssi,Eq_noiseRssiAve,"
                     + "De_recvRssi,De_recvRssiAve,De_noiseRssi,De_noiseRssiAve,dtStr,dtStrRA\r\n",
                     new UTF8Encoding(false));
@@ -137,18 +137,18 @@ namespace MU1N
                 DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff"),
                 ch,
                 dt.cnt.ToString(),
-                dt.nomalCnt.ToString(),
+                dt.normalCnt.ToString(),
                 dt.errCnt.ToString(),
-                dt.nomalCntRA.ToString(),
+                dt.normalCntRA.ToString(),
                 dt.errCntRA.ToString(),
                 RssiStr(dt.Eq_recvRssi_Flg, dt.Eq_recvRssi),
-                RssiStr(dt.nomalCnt > 0, dt.Eq_recvRssiAve),
+                RssiStr(dt.normalCnt > 0, dt.Eq_recvRssiAve),
                 RssiStr(dt.Eq_noiseRssi_Flg, dt.Eq_noiseRssi),
-                RssiStr(dt.nomalCntRA > 0, dt.Eq_noiseRssiAve),
+                RssiStr(dt.normalCntRA > 0, dt.Eq_noiseRssiAve),
                 RssiStr(dt.Eq_recvRssi_Flg, dt.De_recvRssi),
-                RssiStr(dt.nomalCnt > 0, dt.De_recvRssiAve),
+                RssiStr(dt.normalCnt > 0, dt.De_recvRssiAve),
                 RssiStr(dt.Eq_recvRssi_Flg, dt.De_noiseRssi),
-                RssiStr(dt.nomalCnt > 0, dt.De_noiseRssiAve),
+                RssiStr(dt.normalCnt > 0, dt.De_noiseRssiAve),
                 dt.dtStr,
                 dt.dtStrRA
             };

@@ -189,8 +189,8 @@ namespace MU1N
                 //recvbuffの先頭のcnt数stock にコピー
                 RecvBuffStock(cnt);
 
-                //craerrbuffの先頭からcntの数を削除
-                RecvBuffElase(cnt);
+                //recvBuffの先頭からcntの数を削除
+                RecvBuffErase(cnt);
             }
             return ret;
         }
@@ -199,7 +199,7 @@ namespace MU1N
         {
             CRLFpoint = 0;
             var ret = false;
-            int perse_len=0;
+            int payload_len=0;
 
             // A reply shorter than 4 bytes is left buffered until more data arrives. Bytes 1-2 are
             // read as the command name, and byte 0 is the '*' that Alignment has already placed at
@@ -214,7 +214,7 @@ namespace MU1N
                 {
                     // Reply length is two ASCII hex digits at bytes 4-5, read high digit first.
                     // For example "1A" gives 1*16 + 10 = 26 payload bytes.
-                    perse_len = (int)(TOOL_NUM.ASCII_HEXBYTE(recvBuff[4]) * 16 + TOOL_NUM.ASCII_HEXBYTE(recvBuff[5])) ;
+                    payload_len = (int)(TOOL_NUM.ASCII_HEXBYTE(recvBuff[4]) * 16 + TOOL_NUM.ASCII_HEXBYTE(recvBuff[5])) ;
                     // The loop scans backwards, so it finds the last CR LF in the buffer, not the
                     // first. The payload may itself contain CR LF pairs, and those must not end
                     // the frame.
@@ -226,7 +226,7 @@ namespace MU1N
                             // The frame counts as complete once the buffer holds the 6-byte header
                             // plus the payload. "+2 - 2" means the closing CR LF is not counted,
                             // so a PR reply can pass before its terminator has arrived.
-                            if (recvBuff.Length < perse_len + 6 +2 - 2)
+                            if (recvBuff.Length < payload_len + 6 +2 - 2)
                             {
                                 break;
                             }
@@ -250,7 +250,7 @@ namespace MU1N
             {
                 if (recvBuff.Length >= 6)
                 {
-                    perse_len = (int)(TOOL_NUM.ASCII_HEXBYTE(recvBuff[4]) * 16 + TOOL_NUM.ASCII_HEXBYTE(recvBuff[5])) ;
+                    payload_len = (int)(TOOL_NUM.ASCII_HEXBYTE(recvBuff[4]) * 16 + TOOL_NUM.ASCII_HEXBYTE(recvBuff[5])) ;
                     for (int i = recvBuff.Length-2; i > 0; i--)
                     {
                         if (recvBuff[i] == '\r' && recvBuff[i + 1] == '\n')
@@ -259,7 +259,7 @@ namespace MU1N
                             // A DR frame needs the 6-byte header, the payload and the 2-byte CR
                             // LF. For example, length "10" (16 bytes) needs at least 24 bytes
                             // before the frame is accepted.
-                            if (recvBuff.Length < perse_len + 6 +2)
+                            if (recvBuff.Length < payload_len + 6 +2)
                             {
                                 break;
                             }
@@ -275,13 +275,13 @@ namespace MU1N
                 {
                     // The DS header is 8 bytes, so its length digits sit at bytes 6-7 instead of
                     // 4-5.
-                    perse_len = (int)(TOOL_NUM.ASCII_HEXBYTE(recvBuff[6]) * 16 + TOOL_NUM.ASCII_HEXBYTE(recvBuff[7]));
+                    payload_len = (int)(TOOL_NUM.ASCII_HEXBYTE(recvBuff[6]) * 16 + TOOL_NUM.ASCII_HEXBYTE(recvBuff[7]));
                     for (int i = recvBuff.Length-2; i > 0; i--)
                     {
                         if (recvBuff[i] == '\r' && recvBuff[i + 1] == '\n')
                         {
                             CRLFpoint = Convert.ToInt32(i);
-                            if (recvBuff.Length < perse_len + 8 +2)
+                            if (recvBuff.Length < payload_len + 8 +2)
                             {
                                 break;
                             }
@@ -313,7 +313,7 @@ namespace MU1N
         //************************************************************************
         //クリア受信データ
         //************************************************************************
-        void RecvBuffElase()
+        void RecvBuffErase()
         {
             recvBuff = new byte[0];
         }
@@ -321,7 +321,7 @@ namespace MU1N
         //************************************************************************
         //指定した引数分、受信データ削除
         //************************************************************************
-        void RecvBuffElase(int v)
+        void RecvBuffErase(int v)
         {
             // v must not be larger than recvBuff.Length, otherwise the array size is negative and
             // an exception is thrown.
@@ -331,7 +331,7 @@ namespace MU1N
         }
 
         //************************************************************************
-        //指定した引数分、受信データ1byte目から　strockにコピー
+        //指定した引数分、受信データ1byte目から　stockにコピー
         //************************************************************************
         void RecvBuffStock(int v)
         {
@@ -378,7 +378,7 @@ namespace MU1N
                                     Pj = new RC_PJ(s);
                                     // RC replies need the current channel count before they can be
                                     // parsed.
-                                    Pj.parameterSet(Form1.I.modeItem.chNum);
+                                    Pj.parameterSet(Form1.I.modemItem.chNum);
                                     DateTime date2 = DateTime.Now;
                                     date1 = date2;
                                     break;
@@ -422,7 +422,7 @@ namespace MU1N
 
                         // Only the parsed frame is removed from the buffer. Bytes after it stay in
                         // place for the next event.
-                        RecvBuffElase(CRLFpoint + 2);
+                        RecvBuffErase(CRLFpoint + 2);
 
 
 
@@ -468,7 +468,7 @@ namespace MU1N
 
                     timerCloseCheck.Enabled = true;
 
-                    RecvBuffElase();
+                    RecvBuffErase();
                 }
             }
             catch (Exception ex)
@@ -1245,17 +1245,17 @@ namespace MU1N
 
                                     LBdt.dtStr = dsPj.muStr;
 
-                                    LBdt.nomalCnt++;
+                                    LBdt.normalCnt++;
                                     LBdt.cnt++;
                                     LBdt.Eq_recvRssiSUM += dsPj.Eq_recvRssi;
                                     // Each average is its sum divided by the count of good
                                     // replies, which is at least 1 at this point. Timed-out rounds
                                     // add to errCnt and cnt only.
-                                    LBdt.Eq_recvRssiAve = LBdt.Eq_recvRssiSUM / LBdt.nomalCnt;
+                                    LBdt.Eq_recvRssiAve = LBdt.Eq_recvRssiSUM / LBdt.normalCnt;
                                     LBdt.De_recvRssiSUM += LBdt.De_recvRssi;
-                                    LBdt.De_recvRssiAve = LBdt.De_recvRssiSUM / LBdt.nomalCnt;
+                                    LBdt.De_recvRssiAve = LBdt.De_recvRssiSUM / LBdt.normalCnt;
                                     LBdt.De_noiseRssiSUM += LBdt.De_noiseRssi;
-                                    LBdt.De_noiseRssiAve = LBdt.De_noiseRssiSUM / LBdt.nomalCnt;
+                                    LBdt.De_noiseRssiAve = LBdt.De_noiseRssiSUM / LBdt.normalCnt;
 
                                     Form1.I.loopback1.LBdtSet(LBdt);
 
@@ -1305,14 +1305,14 @@ namespace MU1N
                                 {
                                     RA_PJ raPj = (RA_PJ)recvPj;
 
-                                    LBdt.nomalCntRA++;
+                                    LBdt.normalCntRA++;
                                     LBdt.Eq_noiseRssi = raPj.rssi;
 
                                     LBdt.Eq_noiseRssi_Flg = true;
                                     LBdt.Eq_noiseRssiSUM += LBdt.Eq_noiseRssi;
                                     // The RA average uses its own good-reply count, so it is
                                     // independent of the DS counters.
-                                    LBdt.Eq_noiseRssiAve = LBdt.Eq_noiseRssiSUM / LBdt.nomalCntRA;
+                                    LBdt.Eq_noiseRssiAve = LBdt.Eq_noiseRssiSUM / LBdt.normalCntRA;
                                     LBdt.dtStrRA = raPj.muStr;
                                     Form1.I.loopback1.LBdtEqNoiseSet(LBdt);
 

@@ -43,14 +43,14 @@ namespace MU1N
         /// Any read or parse failure is swallowed and leaves the caller's instance unchanged, so
         /// defaults survive a missing file.
         /// </summary>
-        internal static void LOAD(ref SYNCFILE sysncFile)
+        internal static void LOAD(ref SYNCFILE syncFile)
         {
             try
             {
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(SYNCFILE));
                 using (StreamReader sr = new StreamReader(fileName, new UTF8Encoding(false)))
                 {
-                    sysncFile = (SYNCFILE)xmlSerializer.Deserialize(sr);
+                    syncFile = (SYNCFILE)xmlSerializer.Deserialize(sr);
                     sr.Close();
                 }
             }

@@ -31,9 +31,9 @@ namespace MU1N
         /// Zero selects systemFile0.xml; every other value, including negatives, selects
         /// systemFile1.xml.
         /// </summary>
-        internal SYSTEMFILE(int resoceNo)
+        internal SYSTEMFILE(int resourceNo)
         {
-            if (resoceNo == 0)
+            if (resourceNo == 0)
             {
                 fileName = "systemFile0.xml";
             }
@@ -68,14 +68,14 @@ namespace MU1N
         }
 
         /// <summary>
-        /// Uses the same resoceNo to file name mapping as the constructor; keep both in step.
+        /// Uses the same resourceNo to file name mapping as the constructor; keep both in step.
         /// </summary>
-        internal static void LOAD(int resoceNo, ref SYSTEMFILE systemFile)
+        internal static void LOAD(int resourceNo, ref SYSTEMFILE systemFile)
         {
             try
             {
                 string fileName;
-                if (resoceNo == 0)
+                if (resourceNo == 0)
                 {
                     fileName = "systemFile0.xml";
                 }

@@ -99,21 +99,21 @@ namespace graph
             {
                 public bool valid;
                 public short rssi;
-                public int? peek;
-                public CONTENT(bool valid, short rssi, int? peek)
+                public int? peak;
+                public CONTENT(bool valid, short rssi, int? peak)
                 {
                     this.valid = valid;
                     this.rssi = rssi;
-                    this.peek = peek;
+                    this.peak = peak;
                 }
                 public void rssiSet(short rssi, bool valid)
                 {
                     this.rssi = rssi;
                     this.valid = valid;
-                    // peek is the highest rssi since creation, invalid readings included; for
+                    // peak is the highest rssi since creation, invalid readings included; for
                     // example -90, -70, -80 leaves -70.
-                    if (this.peek == null || this.peek < rssi)
-                        this.peek = rssi;
+                    if (this.peak == null || this.peak < rssi)
+                        this.peak = rssi;
                 }
             }
             /// <summary>

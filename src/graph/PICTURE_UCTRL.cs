@@ -136,9 +136,9 @@ namespace graph
                     }
 
                     // ピーク: 目盛りの範囲内のときだけ短い線
-                    if (c.peek > scaleBottom && c.peek <= LEVELBAR.SCALE_TOP)
+                    if (c.peak > scaleBottom && c.peak <= LEVELBAR.SCALE_TOP)
                     {
-                        int y = LEVELBAR.cvY(c.peek.Value, scaleBottom, h);
+                        int y = LEVELBAR.cvY(c.peak.Value, scaleBottom, h);
                         g.DrawLine(cdPeek, x - barW / 2 - 1, y, x + barW / 2 + 1, y);
                     }
 

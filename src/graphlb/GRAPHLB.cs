@@ -31,11 +31,11 @@ namespace graphlb {
 
 			public class CONTENT {
 				public RS rs;
-				public RS noiz;
+				public RS noise;
 
 				public CONTENT() {
 					rs = null;
-					noiz = null;
+					noise = null;
 				}
 			}
 
@@ -267,15 +267,15 @@ namespace graphlb {
 							oldYG			= y;
 						}
 
-						if (strength[i].noiz != null && strength[i].noiz.valid
-							&& strength[i].noiz.rssi < -50
-							&& strength[i].noiz.rssi > -140) {
+						if (strength[i].noise != null && strength[i].noise.valid
+							&& strength[i].noise.rssi < -50
+							&& strength[i].noise.rssi > -140) {
 							x = cvX(i * Y_INTERVAL / 2 - w / 2);			// グラフに値を当てはめる
-							y = cvY((strength[i].noiz.rssi + 140) * GRAPH_HEIGHT / 90 + offset);
+							y = cvY((strength[i].noise.rssi + 140) * GRAPH_HEIGHT / 90 + offset);
 							g.FillEllipse(ceR, x, y, w, w);
-							if (i > 0 && strength[i - 1].noiz != null && strength[i - 1].noiz.valid
-								&& strength[i - 1].noiz.rssi < -50
-								&& strength[i - 1].noiz.rssi > -140) {
+							if (i > 0 && strength[i - 1].noise != null && strength[i - 1].noise.valid
+								&& strength[i - 1].noise.rssi < -50
+								&& strength[i - 1].noise.rssi > -140) {
 								g.DrawLine(cdR, oldXR, oldYR + offset, x, y + offset);
 							}
 							oldXR			= x;
@@ -373,9 +373,9 @@ namespace graphlb {
 			}
 		}
 
-		public void noizSet(STRENGTH.RS noiz) {
+		public void noiseSet(STRENGTH.RS noise) {
 			// Also requires pInc first. Unlike rsSet, an invalid p throws to the caller here.
-			strength[strength.p].noiz	= noiz;
+			strength[strength.p].noise	= noise;
 		}
 	}
 }

@@ -34,12 +34,12 @@ namespace MU1N.Tests
         public void MainWindowStartsWithItsPartsAndSwitchesTheGraph()
         {
             Assert.Contains("0", rig.Ui(() => f.Text));
-            Assert.Same(MODEM.TYPES[Form1.systemFile.modem_key], f.modeItem);
+            Assert.Same(MODEM.TYPES[Form1.systemFile.modem_key], f.modemItem);
             rig.Ui(() => { if (f.btnClose.Enabled) f.btnClose.PerformClick(); });
             Assert.True(rig.Ui(() => f.btnOpen.Enabled && f.cmbPort.Enabled && !f.btnClose.Enabled && !f.btnSend.Enabled && !f.chkAir.Enabled));
 
             rig.Ui(() => f.cmbModem.SelectedItem = "mu-4-434");
-            Assert.Equal(127, f.modeItem.chNum);
+            Assert.Equal(127, f.modemItem.chNum);
             Assert.IsType<PICTURE434_UCTRL>(rig.Ui(() => RIG.Find<TableLayoutPanel>(f.graph1, "TblPanel").GetControlFromPosition(0, 0)));
             rig.Ui(() => f.cmbModem.SelectedItem = "mu-3-429");
             Assert.IsType<PICTURE_UCTRL>(rig.Ui(() => RIG.Find<TableLayoutPanel>(f.graph1, "TblPanel").GetControlFromPosition(0, 0)));
@@ -122,7 +122,7 @@ namespace MU1N.Tests
             {
                 rig.Click(chk);
                 RIG.Until(() => rig.Ui(() => chk.Checked));
-                RIG.Until(() => f.graph1.chdt != null && Enumerable.Range(0, 40).All(i => f.graph1.chdt[i].peek != null));
+                RIG.Until(() => f.graph1.chdt != null && Enumerable.Range(0, 40).All(i => f.graph1.chdt[i].peak != null));
                 Assert.Equal("True True True False False", rig.Ui(() => string.Join(" ", chk.Enabled, chk.Checked, f.btnClose.Enabled, f.btnSend.Enabled, f.chkLoop.Enabled)));
                 rig.Click(chk);
                 RIG.Until(() => rig.Ui(() => !chk.Checked && f.btnSend.Enabled && f.chkAir.Enabled));
@@ -198,7 +198,7 @@ namespace MU1N.Tests
                     var f1 = new Form1(1);
                     f1.Show();
                     Assert.Equal("1F", RIG.Find<TextBox>(f1, "txtCH").Text);
-                    Assert.Equal(19, f1.modeItem.chNum);
+                    Assert.Equal(19, f1.modemItem.chNum);
                     Assert.Contains("1", f1.Text);
                     f1.cmbModem.SelectedItem = "mu-4-429";
                     f1.Close();
