@@ -14,7 +14,7 @@ namespace MU1N
         /// column 0 holds LOCAL and column 1 holds OTHER, and dtSet relies on that order.
         /// </summary>
         private const Int32 TEXTBOX_NUM = 2;
-        private DataGridViewTextBoxColumn[] TextBox;
+        private DataGridViewTextBoxColumn[] TextBoxColumn;
         /// <summary>
         /// Must match the 19 row labels below and the literal 19 in both clear overloads; a change
         /// here needs all three changed together.
@@ -51,7 +51,7 @@ namespace MU1N
             this.dgv.AutoSizeRowsMode                       = DataGridViewAutoSizeRowsMode.None;        //行サイズオートファンクション
             this.dgv.VirtualMode                            = false;                                    //バーチャルモード
             this.dgv.RowTemplate.Height                     = appo.DGV_ROW_HEIGHT20;                    //行ヘッダ高さ
-            this.TextBox                                    = new DataGridViewTextBoxColumn[TEXTBOX_NUM];
+            this.TextBoxColumn                              = new DataGridViewTextBoxColumn[TEXTBOX_NUM];
             this.dgv.EnableHeadersVisualStyles              = false;                                    //スタイル変更enable
             this.dgv.ColumnHeadersHeightSizeMode            = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
             this.dgv.ColumnHeadersVisible                   = true;
@@ -66,26 +66,26 @@ namespace MU1N
                 {
                     case (byte)TARGET.LOCAL:
                         {
-                            this.TextBox[i]                               = new DataGridViewTextBoxColumn();
-                            this.TextBox[i].ReadOnly                      = true;
-                            this.TextBox[i].HeaderText                    = "発信局(自局)";
-                            this.TextBox[i].HeaderCell.Style.Alignment    = DataGridViewContentAlignment.MiddleCenter;
-                            this.TextBox[i].DefaultCellStyle.Alignment    = DataGridViewContentAlignment.MiddleCenter;
-                            this.TextBox[i].SortMode                      = DataGridViewColumnSortMode.NotSortable;
-                            this.TextBox[i].Width                         = 170;
-                            this.dgv.Columns.Add(this.TextBox[i]);
+                            this.TextBoxColumn[i]                               = new DataGridViewTextBoxColumn();
+                            this.TextBoxColumn[i].ReadOnly                      = true;
+                            this.TextBoxColumn[i].HeaderText                    = "発信局(自局)";
+                            this.TextBoxColumn[i].HeaderCell.Style.Alignment    = DataGridViewContentAlignment.MiddleCenter;
+                            this.TextBoxColumn[i].DefaultCellStyle.Alignment    = DataGridViewContentAlignment.MiddleCenter;
+                            this.TextBoxColumn[i].SortMode                      = DataGridViewColumnSortMode.NotSortable;
+                            this.TextBoxColumn[i].Width                         = 170;
+                            this.dgv.Columns.Add(this.TextBoxColumn[i]);
                         }
                         break;
                     case (byte)TARGET.OTHER:
                         {
-                            this.TextBox[i]                               = new DataGridViewTextBoxColumn();
-                            this.TextBox[i].ReadOnly                      = true;
-                            this.TextBox[i].HeaderText                    = "目的局";
-                            this.TextBox[i].HeaderCell.Style.Alignment    = DataGridViewContentAlignment.MiddleCenter;
-                            this.TextBox[i].DefaultCellStyle.Alignment    = DataGridViewContentAlignment.MiddleCenter;
-                            this.TextBox[i].SortMode                      = DataGridViewColumnSortMode.NotSortable;
-                            this.TextBox[i].Width                         = 170;
-                            this.dgv.Columns.Add(this.TextBox[i]);
+                            this.TextBoxColumn[i]                               = new DataGridViewTextBoxColumn();
+                            this.TextBoxColumn[i].ReadOnly                      = true;
+                            this.TextBoxColumn[i].HeaderText                    = "目的局";
+                            this.TextBoxColumn[i].HeaderCell.Style.Alignment    = DataGridViewContentAlignment.MiddleCenter;
+                            this.TextBoxColumn[i].DefaultCellStyle.Alignment    = DataGridViewContentAlignment.MiddleCenter;
+                            this.TextBoxColumn[i].SortMode                      = DataGridViewColumnSortMode.NotSortable;
+                            this.TextBoxColumn[i].Width                         = 170;
+                            this.dgv.Columns.Add(this.TextBoxColumn[i]);
                         }
                         break;
                 }

@@ -26,8 +26,8 @@ namespace MU1N
         /// for the bytes sent.
         /// </summary>
         readonly private byte ROW_MAX       = 2;                                                    //行数
-        private DataGridViewTextBoxColumn[] TextBox;
-        private object temp;
+        private DataGridViewTextBoxColumn[] TextBoxColumn;
+        private object editStartValue;
         /// <summary>
         /// コンストラクタ
         /// </summary>
@@ -130,7 +130,7 @@ namespace MU1N
             this.dgv.AutoSizeRowsMode       = DataGridViewAutoSizeRowsMode.None;        //行サイズオートファンクション
             this.dgv.VirtualMode            = false;                                    //バーチャルモード
             this.dgv.RowTemplate.Height     = appo.DGV_ROW_HEIGHT20;                    //行ヘッダ高さ
-            this.TextBox                    = new DataGridViewTextBoxColumn[TEXTBOX_NUM];
+            this.TextBoxColumn              = new DataGridViewTextBoxColumn[TEXTBOX_NUM];
             this.dgv.EnableHeadersVisualStyles              = false;                    //スタイル変更enable
             this.dgv.ColumnHeadersHeightSizeMode            = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
             this.dgv.ColumnHeadersVisible                   = true;
@@ -141,15 +141,15 @@ namespace MU1N
             //列
             for (Int32 i = 0; i < TEXTBOX_NUM; ++i)
             {
-                this.TextBox[i]                                 = new DataGridViewTextBoxColumn();
-                this.TextBox[i].ReadOnly                        = false;
-                this.TextBox[i].HeaderText                      = (i + 1).ToString("x");
-                this.TextBox[i].HeaderCell.Style.Alignment      = DataGridViewContentAlignment.MiddleCenter;
-                this.TextBox[i].DefaultCellStyle.Alignment      = DataGridViewContentAlignment.MiddleCenter;
-                this.TextBox[i].SortMode                        = DataGridViewColumnSortMode.NotSortable;
-                this.TextBox[i].Width                           = 24;
-                this.TextBox[i].ValueType                       = typeof(string);//データ型を文字列
-                this.dgv.Columns.Add(this.TextBox[i]);
+                this.TextBoxColumn[i]                                 = new DataGridViewTextBoxColumn();
+                this.TextBoxColumn[i].ReadOnly                        = false;
+                this.TextBoxColumn[i].HeaderText                      = (i + 1).ToString("x");
+                this.TextBoxColumn[i].HeaderCell.Style.Alignment      = DataGridViewContentAlignment.MiddleCenter;
+                this.TextBoxColumn[i].DefaultCellStyle.Alignment      = DataGridViewContentAlignment.MiddleCenter;
+                this.TextBoxColumn[i].SortMode                        = DataGridViewColumnSortMode.NotSortable;
+                this.TextBoxColumn[i].Width                           = 24;
+                this.TextBoxColumn[i].ValueType                       = typeof(string);//データ型を文字列
+                this.dgv.Columns.Add(this.TextBoxColumn[i]);
             }
 
             //行
@@ -249,7 +249,7 @@ namespace MU1N
                 if ((this.dgv.CurrentCell.RowIndex == 0) || 
                     (this.dgv.CurrentCell.RowIndex == 1))
                 {
-                    this.temp = this.dgv[this.dgv.CurrentCell.ColumnIndex, this.dgv.CurrentCell.RowIndex].Value;
+                    this.editStartValue = this.dgv[this.dgv.CurrentCell.ColumnIndex, this.dgv.CurrentCell.RowIndex].Value;
                     // The editing control is reused from cell to cell, so each handler is removed
                     // before it is added to stop it being attached twice.
                     tb.KeyPress -= new KeyPressEventHandler(this.tb_KeyPress);

@@ -37,7 +37,7 @@ namespace MU1N
 
         //関数
         public ERR err = null;                                           //エラーライブラリ
-        DateTime date1 = new DateTime();                              //日時確認用
+        DateTime rcRecvDate = new DateTime();                         //日時確認用
 
         //変数
         public event System.Action EvSerialPortCloseEx;
@@ -60,7 +60,7 @@ namespace MU1N
         private Task exeTask;
         public CancellationTokenSource TaskCts;
 
-        public int cnt1 = 0;
+        public int errorReceivedCnt = 0;
         Form1 form1;
 
         private bool timerSyncFlg = false;
@@ -325,9 +325,9 @@ namespace MU1N
         {
             // v must not be larger than recvBuff.Length, otherwise the array size is negative and
             // an exception is thrown.
-            var bytLen = new byte[recvBuff.Length - v];
-            Array.Copy(this.recvBuff, v, bytLen, 0, bytLen.Length);
-            this.recvBuff = bytLen;
+            var remain = new byte[recvBuff.Length - v];
+            Array.Copy(this.recvBuff, v, remain, 0, remain.Length);
+            this.recvBuff = remain;
         }
 
         //************************************************************************
@@ -335,9 +335,9 @@ namespace MU1N
         //************************************************************************
         void RecvBuffStock(int v)
         {
-            var bytLen = new byte[v];
-            Array.Copy(this.recvBuff, 0, bytLen, 0, v);
-            this.stock = this.stock.Concat(bytLen).ToArray();
+            var head = new byte[v];
+            Array.Copy(this.recvBuff, 0, head, 0, v);
+            this.stock = this.stock.Concat(head).ToArray();
 
         }
 
@@ -380,7 +380,7 @@ namespace MU1N
                                     // parsed.
                                     Pj.parameterSet(Form1.I.modemItem.chNum);
                                     DateTime date2 = DateTime.Now;
-                                    date1 = date2;
+                                    rcRecvDate = date2;
                                     break;
                                 }
 
@@ -557,12 +557,12 @@ namespace MU1N
         //************************************************************************
         private void SerialPort1_ErrorReceived(object sender, SerialErrorReceivedEventArgs e)
         {
-            cnt1++;
-            String str1 = string.Empty;
+            errorReceivedCnt++;
+            String eventTypeStr = string.Empty;
             String mess = string.Empty;
             SerialError s0;
 
-            str1 = e.EventType.ToString();
+            eventTypeStr = e.EventType.ToString();
             String date = TOOL_TIME.GetTime(); //受信開始時刻
                                                //以下でポートをクローズさせる
             {
@@ -585,7 +585,7 @@ namespace MU1N
                 TextBoxMessage("E:", mess, date);
             }
 
-            err = new SERIAL_ERR(SERIAL_ERR.NO.ERRORRECEIVED, mess + str1);
+            err = new SERIAL_ERR(SERIAL_ERR.NO.ERRORRECEIVED, mess + eventTypeStr);
             err.LogErr(MESS_LEVEL.ERROR);
 
             // Any line error closes the port. timerCloseCheck then notices the closed port and
@@ -617,12 +617,12 @@ namespace MU1N
 
                 this.textBox1.Text = this.textBox1.Text + byteStr;
 
-                string[] LineCount = textBox1.Lines;
+                string[] lines = textBox1.Lines;
                 // When the box passes 200 lines, it is cut back to the last 100 lines so it does
                 // not grow without limit.
-                if (LineCount.Length > 200)
+                if (lines.Length > 200)
                 {
-                    this.textBox1.Lines = LineCount.Skip(LineCount.Length - 100).ToArray();
+                    this.textBox1.Lines = lines.Skip(lines.Length - 100).ToArray();
                 }
 
                 /* テキストボックスの末尾にカーソルを移動 */

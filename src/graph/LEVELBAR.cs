@@ -68,10 +68,10 @@ namespace graph
             if (!started)
                 return;
 
-            using (Pen cd = new Pen(Color.Black, 1))
+            using (Pen pen = new Pen(Color.Black, 1))
             {
                 // 縦の線(左端、棒グラフ側)
-                g.DrawLine(cd, 0, cvY(SCALE_TOP, scaleBottom, h), 0, cvY(scaleBottom, scaleBottom, h));
+                g.DrawLine(pen, 0, cvY(SCALE_TOP, scaleBottom, h), 0, cvY(scaleBottom, scaleBottom, h));
 
                 // 目盛り線: 2dBごと、10dBごとに長い線とラベル
                 for (int dbm = scaleBottom; dbm <= SCALE_TOP; dbm += 2)
@@ -79,12 +79,12 @@ namespace graph
                     int y = cvY(dbm, scaleBottom, h);
                     if ((dbm - scaleBottom) % SCALE_STEP == 0)
                     {
-                        g.DrawLine(cd, 0, y, SCALE_LINE_LONG, y);
+                        g.DrawLine(pen, 0, y, SCALE_LINE_LONG, y);
                         g.DrawString(dbm.ToString(), fnt, Brushes.Blue, SCALE_LINE_LONG + 3, y - fnt.Height / 2);
                     }
                     else
                     {
-                        g.DrawLine(cd, 0, y, SCALE_LINE_SHORT, y);
+                        g.DrawLine(pen, 0, y, SCALE_LINE_SHORT, y);
                     }
                 }
             }

@@ -93,20 +93,20 @@ namespace graph
 
             g.Clear(Color.Ivory);
 
-            using (Pen cd = new Pen(Color.Black, 1))
-            using (Pen cdPeek = new Pen(Color.Red, 2))
+            using (Pen pen = new Pen(Color.Black, 1))
+            using (Pen penPeak = new Pen(Color.Red, 2))
             using (StringFormat sfCenter = new StringFormat { Alignment = StringAlignment.Center })
             {
                 // 横の線: LEVELBAR のラベルと同じ位置(両端は実線、あとは点線)
                 for (int dbm = scaleBottom; dbm <= LEVELBAR.SCALE_TOP; dbm += LEVELBAR.SCALE_STEP)
                 {
-                    cd.DashStyle = (dbm == scaleBottom || dbm == LEVELBAR.SCALE_TOP)
+                    pen.DashStyle = (dbm == scaleBottom || dbm == LEVELBAR.SCALE_TOP)
                         ? System.Drawing.Drawing2D.DashStyle.Solid
                         : System.Drawing.Drawing2D.DashStyle.Dot;
                     int y = LEVELBAR.cvY(dbm, scaleBottom, h);
-                    g.DrawLine(cd, X_PADDING, y, picBox.ClientSize.Width - X_PADDING, y);
+                    g.DrawLine(pen, X_PADDING, y, picBox.ClientSize.Width - X_PADDING, y);
                 }
-                cd.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
+                pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 
                 for (int i = 0; i < chNum; i++)
                 {
@@ -116,12 +116,12 @@ namespace graph
                     // X軸の目盛りとチャンネル番号
                     if (i == 0 || ch % chLabelStep == 0)
                     {
-                        g.DrawLine(cd, x, yBottom, x, yBottom + X_SCALE_LINE_LONG);
+                        g.DrawLine(pen, x, yBottom, x, yBottom + X_SCALE_LINE_LONG);
                         g.DrawString(ch.ToString(), fntCh, Brushes.Black, x, yBottom + X_SCALE_LINE_LONG, sfCenter);
                     }
                     else
                     {
-                        g.DrawLine(cd, x, yBottom, x, yBottom + X_SCALE_LINE_SHORT);
+                        g.DrawLine(pen, x, yBottom, x, yBottom + X_SCALE_LINE_SHORT);
                     }
 
                     if (chdt == null)
@@ -139,7 +139,7 @@ namespace graph
                     if (c.peak > scaleBottom && c.peak <= LEVELBAR.SCALE_TOP)
                     {
                         int y = LEVELBAR.cvY(c.peak.Value, scaleBottom, h);
-                        g.DrawLine(cdPeek, x - barW / 2 - 1, y, x + barW / 2 + 1, y);
+                        g.DrawLine(penPeak, x - barW / 2 - 1, y, x + barW / 2 + 1, y);
                     }
 
                     // RSSI表示: 上の余白に縦書き

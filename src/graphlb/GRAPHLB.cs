@@ -85,7 +85,7 @@ namespace graphlb {
 		private const int	Y_SCALE_LABEL_Y_HOSEI  = 5;		//          (文字の高さ補正)
 		private const int	Y_SCALE_LINE_LONG	   = 15;
 		private const int	Y_SCALE_LINE_SHORT	   = 5;
-		private const int	LINE_				   = 1;
+		private const int	LINE_WIDTH			   = 1;
 
 		private STRENGTH	strength;
 
@@ -176,38 +176,38 @@ namespace graphlb {
 
 			void DrawGridLines()
 			{
-				Pen cd = new Pen(Color.Black, LINE_);
+				Pen pen = new Pen(Color.Black, LINE_WIDTH);
 
 				//---------- Vertical line.		// 縦の線(22)(両端は実線、あとは点線)
 				for (int i = 0; i < X_NUM + 1; i++) {
 					if (i == 0 || i == X_NUM) {
-						cd.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
+						pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 					}
 					else {
-						cd.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+						pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 					}
 
 					int x = cvX(i * X_INTERVAL);
-					g.DrawLine(cd, x, cvY(0), x, cvY(GRAPH_HEIGHT + LINE_));
+					g.DrawLine(pen, x, cvY(0), x, cvY(GRAPH_HEIGHT + LINE_WIDTH));
 				}
 				//--------------------Horizontal line.		// 横の線(10)(両端は実線、あとは点線)
 				for (int i = 0; i < Y_NUM + 1; i++) {
 					if (i == 0 || i == Y_NUM) {
-						cd.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
+						pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 					}
 					else {
-						cd.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+						pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 					}
 
 					int y = cvY(i * Y_INTERVAL);
-					g.DrawLine(cd, cvX(0), y, cvX(GRAPH_WIDTH + LINE_), y);
+					g.DrawLine(pen, cvX(0), y, cvX(GRAPH_WIDTH + LINE_WIDTH), y);
 				}
-				cd.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
+				pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 
 				//--------------------Through circumference of Vertical line.	// 縦の線(22)(下のみに目盛り線)
 				for (int i = 0; i < 22; i++) {
 					int x = cvX(i * X_INTERVAL);
-					g.DrawLine(cd, x, cvY(0), x, cvY(-Y_SCALE_LINE_LONG));
+					g.DrawLine(pen, x, cvY(0), x, cvY(-Y_SCALE_LINE_LONG));
 				}
 				//--------------------Through circumference of Horizontal line.	// 横の線(46)(左のみに目盛り線)
 				for (int i = 0; i < 46; i++) {
@@ -215,13 +215,13 @@ namespace graphlb {
 					// makes i = 45 land exactly on 216, the top line.
 					int y = cvY(i * Y_INTERVAL / 5);
 					if (i % 5 == 0) {
-						g.DrawLine(cd, cvX(0), y, cvX(-Y_SCALE_LINE_LONG), y);
+						g.DrawLine(pen, cvX(0), y, cvX(-Y_SCALE_LINE_LONG), y);
 					}
 					else {
-						g.DrawLine(cd, cvX(0), y, cvX(-Y_SCALE_LINE_SHORT), y);
+						g.DrawLine(pen, cvX(0), y, cvX(-Y_SCALE_LINE_SHORT), y);
 					}
 				}
-				cd.Dispose();
+				pen.Dispose();
 			}
 
 			void DrawDot()
@@ -238,11 +238,11 @@ namespace graphlb {
 				int		w = 4;
 				int		offset = w / 2;
 
-				Pen		cdG	= new Pen(Color.Green, LINE_);
-				Brush	ceG	= new SolidBrush(Color.Green);
+				Pen		penG	= new Pen(Color.Green, LINE_WIDTH);
+				Brush	brushG	= new SolidBrush(Color.Green);
 
-				Pen		cdR	= new Pen(Color.Red, LINE_);
-				Brush	ceR	= new SolidBrush(Color.Red);
+				Pen		penR	= new Pen(Color.Red, LINE_WIDTH);
+				Brush	brushR	= new SolidBrush(Color.Red);
 
 				for (int i = 0; i < strength.Count(); i++) {
 					if (strength[i] != null) {
@@ -251,17 +251,17 @@ namespace graphlb {
 						if (strength[i].rs != null && strength[i].rs.valid
 							&& strength[i].rs.rssi < -50
 							&& strength[i].rs.rssi > -140) {
-							x = cvX(i * Y_INTERVAL / 2 - w / 2);			// グラフに値を当てはめる
+							x = cvX(i * X_INTERVAL / 2 - w / 2);			// グラフに値を当てはめる
 							// Maps -140..-50 dBm onto 0..216 px. For example, -95 gives 45 * 216 /
 							// 90 = 108, which is mid-height.
 							y = cvY((strength[i].rs.rssi + 140) * GRAPH_HEIGHT / 90 + offset);
-							g.FillEllipse(ceG, x, y, w, w);
+							g.FillEllipse(brushG, x, y, w, w);
 							// A line is drawn only when the previous sample was also plotted, so
 							// gaps in the data leave gaps in the trace.
 							if (i > 0 && strength[i - 1].rs != null && strength[i - 1].rs.valid
 								&& strength[i - 1].rs.rssi < -50
 								&& strength[i - 1].rs.rssi > -140) {
-								g.DrawLine(cdG, oldXG, oldYG + offset, x, y + offset);
+								g.DrawLine(penG, oldXG, oldYG + offset, x, y + offset);
 							}
 							oldXG			= x;
 							oldYG			= y;
@@ -270,23 +270,23 @@ namespace graphlb {
 						if (strength[i].noise != null && strength[i].noise.valid
 							&& strength[i].noise.rssi < -50
 							&& strength[i].noise.rssi > -140) {
-							x = cvX(i * Y_INTERVAL / 2 - w / 2);			// グラフに値を当てはめる
+							x = cvX(i * X_INTERVAL / 2 - w / 2);			// グラフに値を当てはめる
 							y = cvY((strength[i].noise.rssi + 140) * GRAPH_HEIGHT / 90 + offset);
-							g.FillEllipse(ceR, x, y, w, w);
+							g.FillEllipse(brushR, x, y, w, w);
 							if (i > 0 && strength[i - 1].noise != null && strength[i - 1].noise.valid
 								&& strength[i - 1].noise.rssi < -50
 								&& strength[i - 1].noise.rssi > -140) {
-								g.DrawLine(cdR, oldXR, oldYR + offset, x, y + offset);
+								g.DrawLine(penR, oldXR, oldYR + offset, x, y + offset);
 							}
 							oldXR			= x;
 							oldYR			= y;
 						}
 					}
 				}
-				cdG.Dispose();
-				ceG.Dispose();
-				cdR.Dispose();
-				ceR.Dispose();
+				penG.Dispose();
+				brushG.Dispose();
+				penR.Dispose();
+				brushR.Dispose();
 			}
 
 			g.Clear(Color.Ivory);

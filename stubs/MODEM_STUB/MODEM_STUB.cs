@@ -31,7 +31,7 @@ namespace MODEM_STUB
             { "DI", "^[0-9A-F]{2}$" }, { "UI", "^[0-9A-F]{4}$" }, { "RT", "^[!-~]+$" },
             { "RM", "^(CD|TX)$" },     { "SI", "^(ON|OF)$" },     { "MD", "^CD$" },
         };
-        static readonly Dictionary<string, string> set = new Dictionary<string, string>
+        static readonly Dictionary<string, string> settings = new Dictionary<string, string>
         {
             { "CH", "07" }, { "GI", "00" }, { "EI", "01" }, { "DI", "02" }, { "UI", "0000" },
             { "RT", new string('0', 20) }, { "RM", "CD" }, { "SI", "OF" }, { "MD", "CD" },
@@ -142,15 +142,15 @@ namespace MODEM_STUB
                 {
                     return "*ER=02";
                 }
-                set[cmd] = val;
+                settings[cmd] = val;
             }
-            return "*" + cmd + "=" + set[cmd];
+            return "*" + cmd + "=" + settings[cmd];
         }
 
         // A frame from the other station: DS (with this modem's RSSI of it) when SI is ON, else DR
         static string AIR(string payload)
         {
-            if (set["SI"] == "ON")
+            if (settings["SI"] == "ON")
             {
                 return "*DS=" + HEX(RSSI()) + HEX(payload.Length) + payload;
             }
@@ -161,17 +161,17 @@ namespace MODEM_STUB
         // and has EI and DI the other way round
         static string SETTINGS(bool other)
         {
-            var ei = other ? set["DI"] : set["EI"];
-            var di = other ? set["EI"] : set["DI"];
-            var rt = other ? new string('0', 20) : set["RT"];
+            var ei = other ? settings["DI"] : settings["EI"];
+            var di = other ? settings["EI"] : settings["DI"];
+            var rt = other ? new string('0', 20) : settings["RT"];
             var lines = new string[]
             {
                 model,
-                set["UI"],
-                set["CH"] + set["GI"] + ei + di,
+                settings["UI"],
+                settings["CH"] + settings["GI"] + ei + di,
                 "1" + "0" + "00" + rt.PadRight(22, '0').Substring(0, 22),   // PW RI, 2 unshown, RT
                 "19" + "NO" + "01",                                          // BR PB SB
-                (other ? "CD" : set["MD"]) + "0A" + "0A" + "OF" + (other ? "CD" : set["RM"]),  // MD TC TB CT RM
+                (other ? "CD" : settings["MD"]) + "0A" + "0A" + "OF" + (other ? "CD" : settings["RM"]),  // MD TC TB CT RM
                 other ? "0001E2C5" : "0001E2A3",                             // serial number (hex)
                 other ? "1.10" : "1.20",                                     // firmware version
                 "ON",                                                        // EC
