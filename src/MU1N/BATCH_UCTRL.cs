@@ -60,7 +60,7 @@ namespace MU1N
             this.dgv.ColumnHeadersHeight                    = 25;                                       //列ヘッダ高さ
 
             //列
-            for (byte i = 0; i < (Int32)TEXTBOX_NUM; i++)
+            for (byte i = 0; i < TEXTBOX_NUM; i++)
             {
                 switch (i)
                 {

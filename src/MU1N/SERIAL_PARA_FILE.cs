@@ -48,7 +48,6 @@ namespace MU1N
                 using (StreamReader sr = new StreamReader(fileName, new UTF8Encoding(false)))
                 {
                     serialParaFile = (SERIAL_PARA_FILE)xmlSerializer.Deserialize(sr);
-                    sr.Close();
                 }
             }
             catch (Exception)

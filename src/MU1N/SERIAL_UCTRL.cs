@@ -214,7 +214,7 @@ namespace MU1N
                 {
                     // Reply length is two ASCII hex digits at bytes 4-5, read high digit first.
                     // For example "1A" gives 1*16 + 10 = 26 payload bytes.
-                    payload_len = (int)(TOOL_NUM.ASCII_HEXBYTE(recvBuff[4]) * 16 + TOOL_NUM.ASCII_HEXBYTE(recvBuff[5])) ;
+                    payload_len = TOOL_NUM.ASCII_HEXBYTE(recvBuff[4]) * 16 + TOOL_NUM.ASCII_HEXBYTE(recvBuff[5]);
                     // The loop scans backwards, so it finds the last CR LF in the buffer, not the
                     // first. The payload may itself contain CR LF pairs, and those must not end
                     // the frame.
@@ -222,7 +222,7 @@ namespace MU1N
                     {
                         if (recvBuff[i] == '\r' && recvBuff[i + 1] == '\n')
                         {
-                            CRLFpoint = Convert.ToInt32(i);
+                            CRLFpoint = i;
                             // The frame counts as complete once the buffer holds the 6-byte header
                             // plus the payload. "+2 - 2" means the closing CR LF is not counted,
                             // so a PR reply can pass before its terminator has arrived.
@@ -250,12 +250,12 @@ namespace MU1N
             {
                 if (recvBuff.Length >= 6)
                 {
-                    payload_len = (int)(TOOL_NUM.ASCII_HEXBYTE(recvBuff[4]) * 16 + TOOL_NUM.ASCII_HEXBYTE(recvBuff[5])) ;
+                    payload_len = TOOL_NUM.ASCII_HEXBYTE(recvBuff[4]) * 16 + TOOL_NUM.ASCII_HEXBYTE(recvBuff[5]);
                     for (int i = recvBuff.Length-2; i > 0; i--)
                     {
                         if (recvBuff[i] == '\r' && recvBuff[i + 1] == '\n')
                         {
-                            CRLFpoint = Convert.ToInt32(i);
+                            CRLFpoint = i;
                             // A DR frame needs the 6-byte header, the payload and the 2-byte CR
                             // LF. For example, length "10" (16 bytes) needs at least 24 bytes
                             // before the frame is accepted.
@@ -275,12 +275,12 @@ namespace MU1N
                 {
                     // The DS header is 8 bytes, so its length digits sit at bytes 6-7 instead of
                     // 4-5.
-                    payload_len = (int)(TOOL_NUM.ASCII_HEXBYTE(recvBuff[6]) * 16 + TOOL_NUM.ASCII_HEXBYTE(recvBuff[7]));
+                    payload_len = TOOL_NUM.ASCII_HEXBYTE(recvBuff[6]) * 16 + TOOL_NUM.ASCII_HEXBYTE(recvBuff[7]);
                     for (int i = recvBuff.Length-2; i > 0; i--)
                     {
                         if (recvBuff[i] == '\r' && recvBuff[i + 1] == '\n')
                         {
-                            CRLFpoint = Convert.ToInt32(i);
+                            CRLFpoint = i;
                             if (recvBuff.Length < payload_len + 8 +2)
                             {
                                 break;
@@ -299,7 +299,7 @@ namespace MU1N
                 {
                     if (recvBuff[i] == '\r' && recvBuff[i + 1] == '\n')
                     {
-                        CRLFpoint = Convert.ToInt32(i);
+                        CRLFpoint = i;
                         ret = true;
                         break;
                     }
@@ -379,8 +379,7 @@ namespace MU1N
                                     // RC replies need the current channel count before they can be
                                     // parsed.
                                     Pj.parameterSet(Form1.I.modemItem.chNum);
-                                    DateTime date2 = DateTime.Now;
-                                    rcRecvDate = date2;
+                                    rcRecvDate = DateTime.Now;
                                     break;
                                 }
 
@@ -527,11 +526,11 @@ namespace MU1N
                 {
                     case SerialPinChange.CtsChanged:
                         // The lamp shows the inverse of the Holding property.
-                        st = serialPort1.CtsHolding ? false : true;
+                        st = !serialPort1.CtsHolding;
                         PinCTS(st);
                         break;
                     case SerialPinChange.DsrChanged:
-                        st = serialPort1.DsrHolding ? false : true;
+                        st = !serialPort1.DsrHolding;
                         PinDSR(st);
                         break;
 
@@ -560,14 +559,12 @@ namespace MU1N
             errorReceivedCnt++;
             String eventTypeStr = string.Empty;
             String mess = string.Empty;
-            SerialError s0;
 
             eventTypeStr = e.EventType.ToString();
             String date = TOOL_TIME.GetTime(); //受信開始時刻
                                                //以下でポートをクローズさせる
             {
-                s0 = e.EventType;
-                switch (s0)
+                switch (e.EventType)
                 {
                     case SerialError.Frame:
                         mess = "フレーミングエラーが発生しました。"; break;
@@ -1409,16 +1406,13 @@ namespace MU1N
 
         private void btn_ESC_Click(object sender, EventArgs e)
         {
-            byte[] buf;
-            buf = new byte[1];
-            buf[0] = 0x1b;
-            Send(buf);
+            Send(new byte[] { 0x1b });
         }
 
         private void btnDTR_Click(object sender, EventArgs e)
         {
             // This toggles DTR, and the MODE lamp follows the inverse state.
-            serialPort1.DtrEnable = serialPort1.DtrEnable ? false : true;
+            serialPort1.DtrEnable = !serialPort1.DtrEnable;
             PinDTR(serialPort1.DtrEnable);
             PinMODE(!serialPort1.DtrEnable);
         }

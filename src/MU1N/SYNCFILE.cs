@@ -51,7 +51,6 @@ namespace MU1N
                 using (StreamReader sr = new StreamReader(fileName, new UTF8Encoding(false)))
                 {
                     syncFile = (SYNCFILE)xmlSerializer.Deserialize(sr);
-                    sr.Close();
                 }
             }
             catch (Exception)

@@ -90,7 +90,6 @@ namespace MU1N
                     // The parameterless constructor sets no defaults, so fields missing from the XML
                     // come back null or zero.
                     systemFile = (SYSTEMFILE)xmlSerializer.Deserialize(sr);
-                    sr.Close();
                 }
             }
             catch (Exception)
