@@ -16,8 +16,7 @@ namespace MU1N
         private const Int32 TEXTBOX_NUM = 2;
         private DataGridViewTextBoxColumn[] TextBoxColumn;
         /// <summary>
-        /// Must match the 19 row labels below and the literal 19 in both clear overloads; a change
-        /// here needs all three changed together.
+        /// Must match the 19 row labels below.
         /// </summary>
         readonly private byte ROW_MAX = 19;
 
@@ -178,7 +177,7 @@ namespace MU1N
         /// </summary>
         public void clear()
         {
-            for (int i = 0; i < 19; i++)
+            for (int i = 0; i < ROW_MAX; i++)
             {
                 this.dgv[0, i].Value    = "";
                 this.dgv[1, i].Value    = "";
@@ -191,7 +190,7 @@ namespace MU1N
         public void clear(Int32 colNo)
         {
             // colNo must be 0 (LOCAL) or 1 (OTHER).
-            for (int i = 0; i < 19; i++)
+            for (int i = 0; i < ROW_MAX; i++)
             {
                 this.dgv[colNo, i].Value = "";
             }

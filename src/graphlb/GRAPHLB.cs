@@ -205,7 +205,7 @@ namespace graphlb {
 				pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 
 				//--------------------Through circumference of Vertical line.	// 縦の線(22)(下のみに目盛り線)
-				for (int i = 0; i < 22; i++) {
+				for (int i = 0; i < X_NUM + 1; i++) {
 					int x = cvX(i * X_INTERVAL);
 					g.DrawLine(pen, x, cvY(0), x, cvY(-Y_SCALE_LINE_LONG));
 				}
@@ -352,7 +352,7 @@ namespace graphlb {
 		/// always at index p.
 		/// </summary>
 		public void pInc() {
-			if (strength.p < 42) {
+			if (strength.p < STRENGTH.NUM - 1) {
 				strength.add(new STRENGTH.CONTENT());
 				strength.p++;
 			}
