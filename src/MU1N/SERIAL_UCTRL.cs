@@ -383,7 +383,7 @@ namespace MU1N
                                     break;
                                 }
 
-                            //Receptacle
+                            //Received data
                             case "DR": Pj = new DR_PJ(s); break;
                             case "DS": Pj = new DS_PJ(s); break;
 

@@ -204,12 +204,12 @@ namespace graphlb {
 				}
 				pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 
-				//--------------------Through circumference of Vertical line.	// 縦の線(22)(下のみに目盛り線)
+				//--------------------Ticks of the vertical lines.	// 縦の線(22)(下のみに目盛り線)
 				for (int i = 0; i < X_NUM + 1; i++) {
 					int x = cvX(i * X_INTERVAL);
 					g.DrawLine(pen, x, cvY(0), x, cvY(-Y_SCALE_LINE_LONG));
 				}
-				//--------------------Through circumference of Horizontal line.	// 横の線(46)(左のみに目盛り線)
+				//--------------------Ticks of the horizontal lines.	// 横の線(46)(左のみに目盛り線)
 				for (int i = 0; i < 46; i++) {
 					// 46 ticks spaced 24/5 px apart, with every fifth one long. Integer division
 					// makes i = 45 land exactly on 216, the top line.

@@ -1,4 +1,4 @@
-// One test a job, through Form1 as the program joins its parts.
+// Each of the program's tasks, run through the main window as its user runs it.
 using System;
 using System.IO;
 using System.Linq;

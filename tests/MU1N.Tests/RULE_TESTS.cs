@@ -1,4 +1,4 @@
-// The rules the jobs rest on: the receive path, the reply jobs, the loopback graph.
+// The rules under those tasks: the receive path, the reply jobs, the loopback graph.
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
