@@ -108,20 +108,20 @@ namespace MU1N
         //************************************************************************
         private static void PIN_COLOR(Label lbl, bool st)
         {
-            Color c0, c1;
+            Color backColor, foreColor;
 
             if (st)
             {
-                c0 = Color.Red;
-                c1 = Color.White;
+                backColor = Color.Red;
+                foreColor = Color.White;
             }
             else
             {
-                c0 = Color.Black;
-                c1 = Color.White;
+                backColor = Color.Black;
+                foreColor = Color.White;
             }
-            lbl.BackColor = c0;
-            lbl.ForeColor = c1;
+            lbl.BackColor = backColor;
+            lbl.ForeColor = foreColor;
 
         }
         private void PinReset()
@@ -351,14 +351,14 @@ namespace MU1N
                 int CRLFpoint = 0;
                 var date = TOOL_TIME.GetTime(); //受信開始時刻
                 int length = this.serialPort1.BytesToRead;
-                var tmp = new byte[length];
+                var chunk = new byte[length];
 
-                serialPort1.Read(tmp, 0, length);
-                TextBoxDataPrint("R:", tmp, Form1.systemFile.screenMode, date, false);
+                serialPort1.Read(chunk, 0, length);
+                TextBoxDataPrint("R:", chunk, Form1.systemFile.screenMode, date, false);
 
                 // Bytes from earlier events are kept in recvBuff, so a reply split across several
                 // DataReceived calls can still be put back together.
-                this.recvBuff = this.recvBuff.Concat(tmp).ToArray();
+                this.recvBuff = this.recvBuff.Concat(chunk).ToArray();
                 if (Alignment())
                 {
                     if (DelimiterCK(ref CRLFpoint))
@@ -869,9 +869,9 @@ namespace MU1N
                         if (PJ_CHECK(recvPj, "*DR"))
                         {
 
-                            DR_PJ tmp = (DR_PJ)recvPj;
+                            DR_PJ drPj = (DR_PJ)recvPj;
 
-                            var str = Encoding.UTF8.GetString(tmp.bytes);
+                            var str = Encoding.UTF8.GetString(drPj.bytes);
                             contents = str.Split(new string[] { "\r\n" }, StringSplitOptions.None);
 
                             ret = true;
@@ -880,9 +880,9 @@ namespace MU1N
                         if (PJ_CHECK(recvPj, "*DS"))
                         {
 
-                            DS_PJ tmp = (DS_PJ)recvPj;
+                            DS_PJ dsPj = (DS_PJ)recvPj;
 
-                            var str = Encoding.UTF8.GetString(tmp.bytes);
+                            var str = Encoding.UTF8.GetString(dsPj.bytes);
                             contents = str.Split(new string[] { "\r\n" }, StringSplitOptions.None);
 
                             ret = true;
